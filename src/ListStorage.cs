@@ -20,6 +20,8 @@ namespace WelvaLix.Activities.DynamicSend.Design
     /// </summary>
     public class ListStorage
     {
+        private static readonly object createLock = new object();
+
         /// <summary>
         /// Only static members are used, so no instances are made.
         /// </summary>
@@ -36,10 +38,10 @@ namespace WelvaLix.Activities.DynamicSend.Design
             if (cache == null)
             {
                 bool locked = false;
-                string lockObject = null;
+                object lockObject = null;
                 try
                 {
-                    Monitor.Enter(lockObject = AppDomain.CurrentDomain.FriendlyName, ref locked);
+                    Monitor.Enter(lockObject = createLock, ref locked);
                     // Checks again under the lock, since another thread may have stored the list
                     // after the first check. Only the first call's list is kept; later lists are
                     // ignored.

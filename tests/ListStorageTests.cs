@@ -1,6 +1,7 @@
 namespace WelvaLix.Activities.DynamicSend.Design.Tests
 {
     using System.Collections.Generic;
+    using System.Threading;
     using Xunit;
 
     /// <summary>
@@ -36,6 +37,28 @@ namespace WelvaLix.Activities.DynamicSend.Design.Tests
             ListStorage.Create("first", new List<string> { "a" });
             ListStorage.Create("first", new List<string> { "b" });
             Assert.Equal(new[] { "a" }, ListStorage.Get<string>("first"));
+
+            // A Create that comes while another is still copying its list waits for it, so what is
+            // added after it returns stays in the one stored list.
+            Thread creating = new Thread(() => ListStorage.Create("racing", new SlowList { "a" }));
+            creating.Start();
+            Thread.Sleep(100);
+            ListStorage.Create("racing", new List<string> { "b" });
+            ListStorage.Add("racing", "c");
+            creating.Join();
+            Assert.Equal(new[] { "a", "c" }, ListStorage.Get<string>("racing"));
+        }
+
+        /// <summary>
+        /// A list that takes half a second to copy its items out, as Create does.
+        /// </summary>
+        private class SlowList : List<string>, ICollection<string>
+        {
+            void ICollection<string>.CopyTo(string[] array, int arrayIndex)
+            {
+                Thread.Sleep(500);
+                CopyTo(array, arrayIndex);
+            }
         }
 
         [Fact]

@@ -37,11 +37,8 @@ namespace WelvaLix.Activities.DynamicSend.Design
             ListCache<T> cache = AppDomain.CurrentDomain.GetData(typeName) as ListCache<T>;
             if (cache == null)
             {
-                bool locked = false;
-                object lockObject = null;
-                try
+                lock (createLock)
                 {
-                    Monitor.Enter(lockObject = createLock, ref locked);
                     // Checks again under the lock, since another thread may have stored the list
                     // after the first check. Only the first call's list is kept; later lists are
                     // ignored.
@@ -52,12 +49,6 @@ namespace WelvaLix.Activities.DynamicSend.Design
                         cache.AddRange(list);
                         AppDomain.CurrentDomain.SetData(typeName, cache);
                     }
-                }
-                finally
-                {
-                    // Exits only if Enter actually took the lock.
-                    if (locked)
-                        Monitor.Exit(lockObject);
                 }
             }
         }

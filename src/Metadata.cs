@@ -1,6 +1,5 @@
 namespace WelvaLix.Activities.DynamicSend.Design
 {
-    using DynamicSend.Design;
     using System.Activities.Presentation.Metadata;
     using System.ComponentModel;
 

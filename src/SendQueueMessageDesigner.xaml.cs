@@ -1,7 +1,6 @@
 namespace WelvaLix.Activities.DynamicSend.Design
 {
     using System.Windows;
-    using DynamicSend.Design;
     using System.Activities.Presentation.Model;
 
     /// <summary>
